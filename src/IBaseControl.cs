@@ -1,0 +1,7 @@
+namespace GALDALOR.Instruments.Common
+{
+	public interface IBaseControl
+	{
+		void SetDirty ( bool dirty ) ;
+	}
+}

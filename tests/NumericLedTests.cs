@@ -1,6 +1,7 @@
 using System ;
 using System.ComponentModel.Design ;
 using System.ComponentModel.Design.Serialization ;
+using System.Drawing ;
 using System.Windows.Forms ;
 using GALDALOR.Instruments.NumericLed ;
 using Xunit ;
@@ -26,5 +27,18 @@ public class NumericLedTests
 			serializer.Deserialize ( manager, code ) ;
 		}
 		Assert.IsType<NumericLed> ( host.Container.Components["led1"] ) ;
+	}
+
+	[Fact]
+	public void PaintLightsTheSegmentsOfEachCharacter ()
+	{
+		NumericLed led = new NumericLed () ;
+		led.Value = -1.5 ;
+		Bitmap bitmap = new Bitmap ( 80, 32 ) ;
+		led.DrawToBitmap ( bitmap, new Rectangle ( 0, 0, 80, 32 ) ) ;
+		// x, y and whether it is lit: '-' g, a; '1' b, f; '.' point, g; '5' f, b
+		int [] pixels = { 10, 15, 1, 10, 1, 0, 37, 8, 1, 22, 8, 0, 50, 30, 1, 50, 15, 0, 62, 8, 1, 77, 8, 0 } ;
+		for ( int i = 0 ; i < pixels.Length ; i += 3 )
+			Assert.Equal ( pixels[i + 2] == 1 ? Color.Red.ToArgb () : Color.Black.ToArgb (), bitmap.GetPixel ( pixels[i], pixels[i + 1] ).ToArgb () ) ;
 	}
 }

@@ -55,6 +55,7 @@ namespace GALDALOR.Instruments.NumericLed
 
 		protected override void OnPaint ( PaintEventArgs e )
 		{
+			base.OnPaint ( e ) ;
 			string text = m_value.ToString ( CultureInfo.InvariantCulture ) ;
 			using ( Brush brush = new SolidBrush ( ForeColor ) )
 				for ( int c = 0 ; c < text.Length ; c++ )

@@ -61,7 +61,7 @@ namespace GALDALOR.Instruments.NumericLed
 				for ( int c = 0 ; c < text.Length ; c++ )
 				{
 					int k = m_chars.IndexOf ( text[c] ) ;
-					for ( int i = 0 ; i < 8 ; i++ )
+					for ( int i = 0 ; i < m_segments.Length ; i++ )
 						if ( k >= 0 && ( m_lit[k] >> i & 1 ) != 0 )
 						{
 							m_segments[i].Translate ( c * 20, 0 ) ;
